@@ -1,0 +1,15 @@
+namespace AlleLio.Documents.Invoice.OpenTrans.Schema
+{
+  using System.Xml.Serialization;
+
+
+  /// <summary>
+  /// Wraps the delivery party.
+  /// </summary>
+  [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.opentrans.org/XMLSchema/1.0")]
+  [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.opentrans.org/XMLSchema/1.0", IsNullable = false)]
+  public class DELIVERY_PARTY
+  {
+    public PARTY PARTY;
+  }
+}
