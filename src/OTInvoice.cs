@@ -313,7 +313,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 			}
 			set
 			{
-				UniversalAccessor.SetValue(this.i_Invoice, "INVOICE_HEADER.INVOICE_INFO.DELIVERY_DATE.type", value ? DELIVERY_DATEType.@fixed : DELIVERY_DATEType.delivery);
+				UniversalAccessor.SetValue(this.i_Invoice, "INVOICE_HEADER.INVOICE_INFO.DELIVERY_DATE.type", value ? DELIVERY_DATEType.@fixed : DELIVERY_DATEType.optional);
 			}
 		}
 		public string PriceCurrency 
@@ -423,8 +423,8 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 
 			acc.PAYMENT_TERM = new PAYMENT_TERM();
 			// Only the exact, case-sensitive "Other" selects the other type. Any other text means
-			// common, and null throws.
-			acc.PAYMENT_TERM.type = paymentTermType.CompareTo("Other") != 0 ? PAYMENT_TERMType.common : PAYMENT_TERMType.other;
+			// unece, and null throws.
+			acc.PAYMENT_TERM.type = paymentTermType.CompareTo("Other") != 0 ? PAYMENT_TERMType.unece : PAYMENT_TERMType.other;
 			acc.PAYMENT_TERM.Value = paymentTerm;
 			
 			UniversalAccessor.SetValue(this.i_Invoice, "INVOICE_HEADER.INVOICE_INFO.PAYMENT.Item", acc);
@@ -434,7 +434,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 		{
 			DEBIT debit = new DEBIT();
 			debit.PAYMENT_TERM = new PAYMENT_TERM();
-			debit.PAYMENT_TERM.type = paymentTermType.CompareTo("Other") != 0 ? PAYMENT_TERMType.common : PAYMENT_TERMType.other;
+			debit.PAYMENT_TERM.type = paymentTermType.CompareTo("Other") != 0 ? PAYMENT_TERMType.unece : PAYMENT_TERMType.other;
 			debit.PAYMENT_TERM.Value = paymentTerm;
 			
 			UniversalAccessor.SetValue(this.i_Invoice, "INVOICE_HEADER.INVOICE_INFO.PAYMENT.Item", debit);
@@ -443,7 +443,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 		{
 			CHECK check = new CHECK();
 			check.PAYMENT_TERM = new PAYMENT_TERM();
-			check.PAYMENT_TERM.type = paymentTermType.CompareTo("Other") != 0 ? PAYMENT_TERMType.common : PAYMENT_TERMType.other;
+			check.PAYMENT_TERM.type = paymentTermType.CompareTo("Other") != 0 ? PAYMENT_TERMType.unece : PAYMENT_TERMType.other;
 			check.PAYMENT_TERM.Value = paymentTerm;
 			
 			UniversalAccessor.SetValue(this.i_Invoice, "INVOICE_HEADER.INVOICE_INFO.PAYMENT.Item", check);
@@ -452,7 +452,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 		{
 			CASH cash = new CASH();
 			cash.PAYMENT_TERM = new PAYMENT_TERM();
-			cash.PAYMENT_TERM.type = paymentTermType.CompareTo("Other") != 0 ? PAYMENT_TERMType.common : PAYMENT_TERMType.other;
+			cash.PAYMENT_TERM.type = paymentTermType.CompareTo("Other") != 0 ? PAYMENT_TERMType.unece : PAYMENT_TERMType.other;
 			cash.PAYMENT_TERM.Value = paymentTerm;
 			
 			UniversalAccessor.SetValue(this.i_Invoice, "INVOICE_HEADER.INVOICE_INFO.PAYMENT.Item", cash);

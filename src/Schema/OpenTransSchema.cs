@@ -976,5 +976,88 @@ namespace AlleLio.Documents.Invoice.OpenTrans.Schema {
 	}
 
 	#endregion dtCURRENCIES
+	#region dtPUNIT
+
+	/// <summary>
+	/// Unit codes of UN/ECE Recommendation 20; C62 ("one") is the default order unit. Mappings
+	/// gives symbol and description of each code.
+	/// </summary>
+	[System.Xml.Serialization.XmlTypeAttribute( Namespace="http://www.opentrans.org/XMLSchema/1.0")]
+	public enum dtPUNIT {
+
+		/// <remarks>one</remarks>
+		C62,
+
+		/// <remarks>piece</remarks>
+		H87,
+
+		/// <remarks>piece</remarks>
+		PCE,
+
+		/// <remarks>set</remarks>
+		SET,
+
+		/// <remarks>pack</remarks>
+		PK,
+
+		/// <remarks>pair</remarks>
+		PR,
+
+		/// <remarks>dozen</remarks>
+		DZN,
+
+		/// <remarks>kilogram</remarks>
+		KGM,
+
+		/// <remarks>gram</remarks>
+		GRM,
+
+		/// <remarks>tonne</remarks>
+		TNE,
+
+		/// <remarks>metre</remarks>
+		MTR,
+
+		/// <remarks>centimetre</remarks>
+		CMT,
+
+		/// <remarks>millimetre</remarks>
+		MMT,
+
+		/// <remarks>kilometre</remarks>
+		KMT,
+
+		/// <remarks>square metre</remarks>
+		MTK,
+
+		/// <remarks>cubic metre</remarks>
+		MTQ,
+
+		/// <remarks>litre</remarks>
+		LTR,
+
+		/// <remarks>millilitre</remarks>
+		MLT,
+
+		/// <remarks>minute</remarks>
+		MIN,
+
+		/// <remarks>hour</remarks>
+		HUR,
+
+		/// <remarks>day</remarks>
+		DAY,
+
+		/// <remarks>week</remarks>
+		WEE,
+
+		/// <remarks>month</remarks>
+		MON,
+
+		/// <remarks>year</remarks>
+		ANN,
+	}
+
+	#endregion dtPUNIT
 	#endregion Enums
 }
