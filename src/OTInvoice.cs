@@ -365,6 +365,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 			REMARK[] remarks = new REMARK[remarkValues.GetLength(0)];
 			for(int i = 0; i < remarks.GetLength(0); i++) 
 			{
+				remarks[i] = new REMARK();
 				remarks[i].type = remarkTypes[remarkTypes.GetLowerBound(0)+i];
 				remarks[i].Value = remarkValues[remarkValues.GetLowerBound(0)+i];
 			}
@@ -375,8 +376,8 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 			try 
 			{
 				// The name of the stored payment item's type is returned. "NOTHING" is returned
-				// when the path is missing.
-				return UniversalAccessor.GetValue(this.i_Invoice, "INVOICE_HEADER.INVOICE_INFO.PAYMENT").GetType().Name;
+				// when no payment is stored.
+				return UniversalAccessor.GetValue(this.i_Invoice, "INVOICE_HEADER.INVOICE_INFO.PAYMENT.Item").GetType().Name;
 			}
 			catch(System.Exception ex) 
 			{
@@ -602,6 +603,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 				AGREEMENT[] agreements = new AGREEMENT[agreementType.GetLength(0)];
 				int idx = agreementType.GetLowerBound(0);
 				for(int i = 0; i < agreementType.GetLength(0); i++) {
+					agreements[i] = new AGREEMENT();
 					agreements[i].AGREEMENT_ID = agreementId[i+idx];
 					agreements[i].type = agreementType[i+idx];
 					if(agreementLineId != null && agreementLineId.GetLength(0) > i && agreementLineId.GetLowerBound(0) == idx) 
@@ -939,9 +941,8 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 			{
 				if(e.InnerException != null && e.InnerException.Message.Contains("/XMLSchema/2.1'>"))
 				{
-					// Load2_1 reads the same source with the same serializer, so a repeat of the
-					// 2.1 error calls it again with no end condition.
-					this.Load2_1(fromXml);
+					// The model holds openTRANS 1.0 only, so a repeat of the 2.1 error ends loading.
+					throw new System.NotSupportedException("OpenTrans-XML konnte nicht in INVOICE deserialisiert weden! \n"+e.InnerException.Message);
 				}
 				else 
 				{

@@ -138,16 +138,13 @@ namespace AlleLio.Documents.Invoice.OpenTrans
                 throw new System.Exception("The lower bound of the arrays have to be equal!");
             }
 
-            // A new REMARK array is created only when none exists; an existing array keeps its
-            // length and the loop runs over that length.
-            if (i_InvoiceItem.REMARK == null)
-            {
-                i_InvoiceItem.REMARK = new REMARK[remarkValues.GetLength(0)];
-            }
+            // A new REMARK array replaces the existing remarks on every call.
+            i_InvoiceItem.REMARK = new REMARK[remarkValues.GetLength(0)];
 
             //writing submitted values into xml block
             for (int i = 0; i < i_InvoiceItem.REMARK.GetLength(0); i++)
             {
+                i_InvoiceItem.REMARK[i] = new REMARK();
                 i_InvoiceItem.REMARK[i].type  = remarkTypes[remarkTypes.GetLowerBound(0) + i];
                 i_InvoiceItem.REMARK[i].Value = remarkValues[remarkValues.GetLowerBound(0) + i];
             }
@@ -413,6 +410,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
             int l_Index = idType.GetLowerBound(0);
             for (int i = 0; i < idType.GetLength(0); i++)
             {
+                i_InvoiceItem.ARTICLE_ID.BUYER_AID[i] = new BUYER_AID();
                 i_InvoiceItem.ARTICLE_ID.BUYER_AID[i].type  = idType[i + l_Index];
                 i_InvoiceItem.ARTICLE_ID.BUYER_AID[i].Value = idValue[i + l_Index];
             }
@@ -498,18 +496,18 @@ namespace AlleLio.Documents.Invoice.OpenTrans
         }
 
         /// <summary>
-        /// INVOICE\ARTICLE_ID\MANUFACTURER_INFO\MANUFACTURER_TYPE_DESC
+        /// INVOICE\ARTICLE_ID\MANUFACTURER_INFO\MANUFACTURER_TYPE_DESCR
         /// </summary>
         public string ManufacturerTypeDesc
         {
             get
             {
-                return (string)UniversalAccessor.GetValue(i_InvoiceItem, "ARTICLE_ID.MANUFACTURER_INFO.MANUFACTURER_TYPE_DESC");
+                return (string)UniversalAccessor.GetValue(i_InvoiceItem, "ARTICLE_ID.MANUFACTURER_INFO.MANUFACTURER_TYPE_DESCR");
             }
 
             set
             {
-                UniversalAccessor.SetValue(i_InvoiceItem, "ARTICLE_ID.MANUFACTURER_INFO.MANUFACTURER_TYPE_DESC", value);
+                UniversalAccessor.SetValue(i_InvoiceItem, "ARTICLE_ID.MANUFACTURER_INFO.MANUFACTURER_TYPE_DESCR", value);
             }
         }
         
@@ -652,6 +650,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
             int l_Index = agreementType.GetLowerBound(0);
             for (int i = 0; i < agreementType.GetLength(0); i++)
             {
+                agreement[i] = new AGREEMENT();
                 agreement[i].AGREEMENT_ID = agreementId[i + l_Index];
                 agreement[i].type = agreementType[i + l_Index];
                 if (agreementLineId != null && agreementLineId.GetLength(0) > i && agreementLineId.GetLowerBound(0) == l_Index)
@@ -912,62 +911,64 @@ namespace AlleLio.Documents.Invoice.OpenTrans
         }
 
         /// <summary>
-        /// INVOICE\ACOUNTING_INFO\COST_CATEGORY_ID
+        /// INVOICE\ACCOUNTING_INFO\COST_CATEGORY_ID
         /// </summary>
         public string CostCategoryId
         {
             get
             {
-                return UniversalAccessor.GetValue(i_InvoiceItem, "ACOUNTING_INFO.COST_CATEGORY_ID") as string;
+                return UniversalAccessor.GetValue(i_InvoiceItem, "ACCOUNTING_INFO.COST_CATEGORY_ID.Value") as string;
             }
             set
             {
-                UniversalAccessor.SetValue(i_InvoiceItem, "ACOUNTING_INFO.COST_CATEGORY_ID", value);
+                UniversalAccessor.SetValue(i_InvoiceItem, "ACCOUNTING_INFO.COST_CATEGORY_ID.Value", value);
             }
         }
 
         /// <summary>
-        /// INVOICE\ACOUNTING_INFO\type
+        /// INVOICE\ACCOUNTING_INFO\COST_CATEGORY_ID\type
         /// </summary>
         public string CostCategoryIdType
         {
             get
             {
-                return UniversalAccessor.GetValue(i_InvoiceItem, "ACOUNTING_INFO.type") as string;
+                COST_CATEGORY_ID costCategoryId = UniversalAccessor.GetValue(i_InvoiceItem, "ACCOUNTING_INFO.COST_CATEGORY_ID") as COST_CATEGORY_ID;
+                return costCategoryId == null || !costCategoryId.typeSpecified ? null : Enum.GetName(typeof(COST_CATEGORY_IDType), costCategoryId.type);
             }
             set
             {
-                UniversalAccessor.SetValue(i_InvoiceItem, "ACOUNTING_INFO.type", value);
+                UniversalAccessor.SetValue(i_InvoiceItem, "ACCOUNTING_INFO.COST_CATEGORY_ID.type", value);
+                UniversalAccessor.SetValue(i_InvoiceItem, "ACCOUNTING_INFO.COST_CATEGORY_ID.typeSpecified", true);
             }
         }
 
         /// <summary>
-        /// INVOICE\ACOUNTING_INFO\COST_TYPE
+        /// INVOICE\ACCOUNTING_INFO\COST_TYPE
         /// </summary>
         public string CostType
         {
             get
             {
-                return UniversalAccessor.GetValue(i_InvoiceItem, "ACOUNTING_INFO.COST_TYPE") as string;
+                return UniversalAccessor.GetValue(i_InvoiceItem, "ACCOUNTING_INFO.COST_TYPE") as string;
             }
             set
             {
-                UniversalAccessor.SetValue(i_InvoiceItem, "ACOUNTING_INFO.COST_TYPE", value);
+                UniversalAccessor.SetValue(i_InvoiceItem, "ACCOUNTING_INFO.COST_TYPE", value);
             }
         }
 
         /// <summary>
-        /// INVOICE\ACOUNTING_INFO\COST_ACCOUNT
+        /// INVOICE\ACCOUNTING_INFO\COST_ACCOUNT
         /// </summary>
         public string CostAccount
         {
             get
             {
-                return UniversalAccessor.GetValue(i_InvoiceItem, "ACOUNTING_INFO.COST_ACCOUNT") as string;
+                return UniversalAccessor.GetValue(i_InvoiceItem, "ACCOUNTING_INFO.COST_ACCOUNT") as string;
             }
             set
             {
-                UniversalAccessor.SetValue(i_InvoiceItem, "ACOUNTING_INFO.COST_ACCOUNT", value);
+                UniversalAccessor.SetValue(i_InvoiceItem, "ACCOUNTING_INFO.COST_ACCOUNT", value);
             }
         }
 
@@ -989,6 +990,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
             //Writing the submitted values to their MIME elements
             for (int i = 0; i < mimeSource.GetLength(0); i++)
             {
+                mime[i] = new AlleLio.Documents.Invoice.OpenTrans.Schema.MIME();
                 mime[i].MIME_SOURCE = mimeSource[i + mimeSource.GetLowerBound(0)];
                 if (mimeType != null && mimeType.GetLength(0) > i &&
                     mimeType.GetLowerBound(0) == mimeSource.GetLowerBound(0))

@@ -292,7 +292,8 @@ namespace AlleLio.Documents.Invoice.OpenTrans
     {
       get
       {
-        return Reflection.UniversalAccessor.GetValue(i_Party, "ADDRESS.PHONE.type") as string;
+        object phoneType = Reflection.UniversalAccessor.GetValue(i_Party, "ADDRESS.PHONE.type");
+        return phoneType == null ? null : Enum.GetName(typeof(PHONEType), phoneType);
       }
       set
       {

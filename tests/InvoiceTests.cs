@@ -13,6 +13,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans.Tests
 			OTInvoice invoice = Invoices.Complete();
 			invoice.OrderId = "B-7";
 			invoice.OrderDate = new DateTime(2026, 11, 30);
+			invoice.SetAgreement(new string[] { "frame" }, new string[] { "A-1" }, null, new DateTime[] { new DateTime(2026, 1, 1) }, null);
 			invoice.SetAccountPayment("Muster Handel GmbH", "Musterbank", "DE", "10010010", "123", "30 Tage", "UNECE");
 			string file = Invoices.TempFile();
 
@@ -24,6 +25,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans.Tests
 			ns.AddNamespace("ot", "http://www.opentrans.org/XMLSchema/1.0");
 			Assert.Equal("R-1", doc.SelectSingleNode("/ot:INVOICE/ot:INVOICE_HEADER/ot:INVOICE_INFO/ot:INVOICE_ID", ns).InnerText);
 			Assert.Equal("2026-11-30", doc.SelectSingleNode("//ot:ORDER_HISTORY/ot:ORDER_DATE", ns).InnerText);
+			Assert.Equal("A-1", doc.SelectSingleNode("//ot:ORDER_HISTORY/ot:AGREEMENT/ot:AGREEMENT_ID", ns).InnerText);
 			Assert.Equal("unece", doc.SelectSingleNode("//ot:PAYMENT/ot:ACCOUNT/ot:PAYMENT_TERM/@type", ns).Value);
 			Assert.Equal("2", doc.SelectSingleNode("//ot:INVOICE_SUMMARY/ot:TOTAL_ITEM_NUM", ns).InnerText);
 			Assert.Equal(2, doc.SelectNodes("//ot:INVOICE_ITEM_LIST/ot:INVOICE_ITEM", ns).Count);
@@ -63,11 +65,28 @@ namespace AlleLio.Documents.Invoice.OpenTrans.Tests
 		{
 			string file = Invoices.TempFile();
 			File.WriteAllText(file, "<ORDER xmlns='http://www.opentrans.org/XMLSchema/1.0'/>");
+			string file21 = Invoices.TempFile();
+			File.WriteAllText(file21, "<INVOICE xmlns='http://www.opentrans.org/XMLSchema/2.1'/>");
 
 			Assert.False(new OTInvoice().Load(file));
+			Assert.False(new OTInvoice().Load(file21));
 			Assert.False(new OTInvoice().Load(Invoices.TempFile()));
 			Assert.Throws<NotSupportedException>(() => new OTInvoice("<INVOICE xmlns='urn:other'/>"));
+			Assert.Throws<NotSupportedException>(() => new OTInvoice("<INVOICE xmlns='http://www.opentrans.org/XMLSchema/2.1'/>"));
 			File.Delete(file);
+			File.Delete(file21);
+		}
+
+		[Fact]
+		public void PaymentTypeNamesTheStoredPayment()
+		{
+			OTInvoice invoice = new OTInvoice();
+			Assert.Equal("NOTHING", invoice.GetPaymentType());
+
+			invoice.SetCashPayment("sofort", "Other");
+			Assert.Equal("CASH", invoice.GetPaymentType());
+			invoice.SetCardPayment("4111", "A1", "R1", new DateTime(2028, 1, 31), "VISA", null, "M. Muster");
+			Assert.Equal("CARD", new OTInvoice(invoice.XmlContent).GetPaymentType());
 		}
 
 		[Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using AlleLio.Documents.Invoice.OpenTrans.Schema;
 using Xunit;
 
 namespace AlleLio.Documents.Invoice.OpenTrans.Tests
@@ -33,7 +32,8 @@ namespace AlleLio.Documents.Invoice.OpenTrans.Tests
 			Assert.Equal("4711", party.PartyId);
 			Assert.Equal("buyer_specific", party.PartyIdType);
 			Assert.Equal("030 123", party.Phone);
-			Assert.Equal(PHONEType.mobile, party.Party.ADDRESS.PHONE.type);
+			Assert.Equal("mobile", party.PhoneType);
+			Assert.Null(loaded.InvoiceParty.PhoneType);
 			string[] keyType, keyValue, phoneType, phoneNumber;
 			party.GetPublicKey(out keyType, out keyValue);
 			Assert.Equal(new string[] { "KEY-1" }, keyValue);
