@@ -1106,10 +1106,17 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 				}
 			}
 
-			if(this.TotalItemNum != this.GetInvoiceItemCount())
-				l_Log.Add("  -Saved number of invoice items does not equal actual number of invoice items.");
-			if(this.TotalItemNum < 0)
-				l_Log.Add("  -Total item number < 0.");
+			try 
+			{
+				if(this.TotalItemNum != this.GetInvoiceItemCount())
+					l_Log.Add("  -Saved number of invoice items does not equal actual number of invoice items.");
+				if(this.TotalItemNum < 0)
+					l_Log.Add("  -Total item number < 0.");
+			}
+			catch(System.Exception exc) 
+			{
+				l_Log.Add("  -Could not check total item number ("+exc.Message+")");
+			}
 
 			double L_TaxSum = 0;
 

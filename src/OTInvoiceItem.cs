@@ -255,7 +255,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 			{
                 // An unset PRICE_QUANTITY reads as 1, so prices are taken per single unit unless a
                 // quantity is stored.
-                if (i_InvoiceItem.ARTICLE_PRICE.PRICE_QUANTITYSpecified == false)
+                if (i_InvoiceItem.ARTICLE_PRICE == null || i_InvoiceItem.ARTICLE_PRICE.PRICE_QUANTITYSpecified == false)
                 {
                     return 1;
                 }
@@ -300,7 +300,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
             // Reading throws while TAXSpecified is false, so it never returns a default value.
             get
             {
-                if (i_InvoiceItem.ARTICLE_PRICE.TAXSpecified == false)
+                if (i_InvoiceItem.ARTICLE_PRICE == null || i_InvoiceItem.ARTICLE_PRICE.TAXSpecified == false)
                 {
                     throw new System.Exception("Tax not specified");
                 }
@@ -323,7 +323,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
             // Reading throws until a value has been set or loaded with TAX_AMOUNTSpecified true.
             get
             {
-                if (i_InvoiceItem.ARTICLE_PRICE.TAX_AMOUNTSpecified == false)
+                if (i_InvoiceItem.ARTICLE_PRICE == null || i_InvoiceItem.ARTICLE_PRICE.TAX_AMOUNTSpecified == false)
                 {
                     throw new System.Exception("TaxAmount not specified");
                 }

@@ -92,11 +92,11 @@ namespace AlleLio.Documents.Invoice.OpenTrans
       {
         return i_Party;
       }
-      // Setting a new PARTY does not rebuild i_Contacts, so GetContact keeps returning the
-      // contacts of the previous party.
+      // Setting a new PARTY rebuilds i_Contacts from its contacts.
       set
       {
         i_Party = value;
+        CreateContactArrayList();
       }
     }
 

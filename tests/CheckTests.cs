@@ -68,11 +68,16 @@ namespace AlleLio.Documents.Invoice.OpenTrans.Tests
 			Assert.False(item.PlausibilityCheckVerified(log));
 			Assert.Equal(new object[] { "PlausibilityCheck for invoice item(1): ",
 				"  -Saved tax amount does not equal calculated tax amount." }, log.ToArray());
+
+			log.Clear();
+			Assert.False(new OTInvoice().PlausibilityCheckVerified(log));
+			Assert.StartsWith("  -Could not check total item number", (string)log[1]);
 		}
 
 		[Fact]
 		public void PlausibilityCheckPricesPerPriceQuantity()
 		{
+			Assert.Equal(1, new OTInvoiceItem().PriceQuantity);
 			OTInvoiceItem item = Invoices.Item("1", 25, 12.00, 0.19);
 			item.PriceLineAmount = 30.00;
 			item.TaxAmount = 5.70;

@@ -47,6 +47,13 @@ namespace AlleLio.Documents.Invoice.OpenTrans.Tests
 			XmlDocument doc = new XmlDocument();
 			doc.LoadXml(party.GetOuterXml());
 			Assert.Equal("Einkauf GmbH", OTParty.Create(doc.DocumentElement).ADDRESS.NAME);
+
+			OTParty moved = new OTParty();
+			moved.AddContact(new OTContact());
+			moved.Party = party.Party;
+			moved.AddContact(new OTContact());
+			Assert.Equal(2, moved.GetContactCount());
+			Assert.Equal("meier@example.org", moved.GetContact(0).Email);
 		}
 
 		[Fact]
