@@ -21,8 +21,10 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 			{
 				XmlDocument doc = new XmlDocument();
 
-				Stream resStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("AlveTra.Mappings.PUnitMapping.xml");
-				doc.Load(resStream);
+				using (Stream resStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("AlveTra.Mappings.PUnitMapping.xml"))
+				{
+					doc.Load(resStream);
+				}
 
 				return doc.InnerXml;
 			}

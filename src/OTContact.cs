@@ -55,19 +55,20 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 				throw new Exception("The arrays phoneNumber and phoneType must have the same lower bounds and the same size");
 
 			// initiate PHONE[]
-			i_Contact.PHONE = new PHONE[phoneType.GetLength(0)];
+			PHONE[] phones = new PHONE[phoneType.GetLength(0)];
 
 			//in arrays are no zero-base indexes allowed, therfore +i
 			int index = phoneType.GetLowerBound(0);
 
 			for (int i = 0; i < phoneType.GetLength(0); i++)
 			{
-				i_Contact.PHONE[i] = new PHONE();
+				phones[i] = new PHONE();
 				// Type names are matched case-insensitively; an unknown name throws and leaves
-				// PHONE partly filled.
-				i_Contact.PHONE[i].type = (PHONEType) Enum.Parse(typeof(PHONEType), phoneType[i+index], true);
-				i_Contact.PHONE[i].Value = phoneNumber[i+index];
+				// the stored phones as they were.
+				phones[i].type = (PHONEType) Enum.Parse(typeof(PHONEType), phoneType[i+index], true);
+				phones[i].Value = phoneNumber[i+index];
 			}
+			i_Contact.PHONE = phones;
 		}
 		
 		/// <summary>

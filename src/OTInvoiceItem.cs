@@ -1085,8 +1085,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
         public bool PlausibilityCheckVerified( ArrayList l_Log )
         {
             bool l_Verified = true;
-            // The heading is added first and taken out again on success; ArrayList.Remove drops
-            // the first equal string, so an identical earlier heading would be removed instead.
+            // The heading is added first and taken out again on success.
             string l_Message = "PlausibilityCheck for invoice item(" + this.LineItemId + "): ";
             l_Log.Add( l_Message );
             // PriceQuantity reads as 1 when unset, so only an explicit zero or negative value is
@@ -1118,11 +1117,11 @@ namespace AlleLio.Documents.Invoice.OpenTrans
                 l_Verified = false;
             }
 
-            // The heading is removed when every check passes, so a clean item leaves the log as it
-            // was.
+            // The heading, still the last entry, is removed when every check passes, so a clean
+            // item leaves the log as it was.
             if (l_Verified == true)
             {
-                l_Log.Remove( l_Message );
+                l_Log.RemoveAt( l_Log.Count - 1 );
             }
 
             return l_Verified;

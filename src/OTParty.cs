@@ -433,9 +433,8 @@ namespace AlleLio.Documents.Invoice.OpenTrans
         l_Log.Add(" *Straße");
         returnMe = false;
       }
-      // ZIP is always required. City can be replaced by a box postal code, so only the lack of
-      // both fails.
-      if (HasNoValue(Zip) || (HasNoValue(City) && HasNoValue(ZipBox)))
+      // ZIP and city can be replaced by a box postal code, so only the lack of both fails.
+      if ((HasNoValue(Zip) || HasNoValue(City)) && HasNoValue(ZipBox))
       {
         l_Log.Add(" *PLZ/Ort oder Postfach");
         returnMe = false;

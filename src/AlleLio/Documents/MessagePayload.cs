@@ -82,10 +82,16 @@ namespace AlleLio.Documents
 				i_XmlDoc = new XmlDocument();
 
 			XmlTextReader reader = new XmlTextReader(FileName);
-			// No external resources such as DTDs are resolved while loading.
-			reader.XmlResolver = null;
-			i_XmlDoc.Load(reader);
-			reader.Close();
+			try
+			{
+				// No external resources such as DTDs are resolved while loading.
+				reader.XmlResolver = null;
+				i_XmlDoc.Load(reader);
+			}
+			finally
+			{
+				reader.Close();
+			}
 		}
 
 		/// <summary>
@@ -112,8 +118,14 @@ namespace AlleLio.Documents
 
 			// Writes UTF-8 and replaces any existing file at FileName.
 			XmlTextWriter writer = new XmlTextWriter(FileName, new UTF8Encoding());
-			i_XmlDoc.Save(writer);
-			writer.Close();
+			try
+			{
+				i_XmlDoc.Save(writer);
+			}
+			finally
+			{
+				writer.Close();
+			}
 		}
 
 		/// <summary>
