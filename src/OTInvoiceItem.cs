@@ -905,8 +905,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 
             set
             {
-                // true maps to enum value 1 and false to 0.
-                UniversalAccessor.SetValue(i_InvoiceItem, "DELIVERY_REFERENCE.DELIVERY_DATE.type", (DELIVERY_DATEType)(value ? 1 : 0));
+                UniversalAccessor.SetValue(i_InvoiceItem, "DELIVERY_REFERENCE.DELIVERY_DATE.type", value ? DELIVERY_DATEType.@fixed : DELIVERY_DATEType.optional);
             }
         }
 
