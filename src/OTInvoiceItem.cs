@@ -158,8 +158,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
         {
             get
             {
-                object objPriceAmount = UniversalAccessor.GetValue(i_InvoiceItem, "ARTICLE_PRICE.PRICE_AMOUNT");
-                return Decimal.ToDouble((decimal) objPriceAmount);
+                return Decimal.ToDouble((decimal) UniversalAccessor.GetValue(i_InvoiceItem, "ARTICLE_PRICE.PRICE_AMOUNT"));
             }
 
             set
@@ -236,8 +235,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
 		{
 			get
 			{
-                object objPriceLineAmount = UniversalAccessor.GetValue(i_InvoiceItem, "ARTICLE_PRICE.PRICE_LINE_AMOUNT");
-                return Decimal.ToDouble((decimal)objPriceLineAmount);
+                return Decimal.ToDouble((decimal)UniversalAccessor.GetValue(i_InvoiceItem, "ARTICLE_PRICE.PRICE_LINE_AMOUNT"));
 			}
 
 			set
@@ -261,8 +259,7 @@ namespace AlleLio.Documents.Invoice.OpenTrans
                 }
                 else
                 {
-                    object objPriceQuantity = UniversalAccessor.GetValue(i_InvoiceItem, "ARTICLE_PRICE.PRICE_QUANTITY");
-                    return Decimal.ToDouble((decimal)objPriceQuantity);
+                    return Decimal.ToDouble((decimal)UniversalAccessor.GetValue(i_InvoiceItem, "ARTICLE_PRICE.PRICE_QUANTITY"));
                 }
 			}
 
